@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace DataGridSample
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}

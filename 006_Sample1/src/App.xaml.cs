@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Sample1
+{
+    public partial class App : Application
+    {
+    }
+}

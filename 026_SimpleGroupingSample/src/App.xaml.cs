@@ -1,0 +1,6 @@
+namespace SimpleGroupingSample
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace AdvancedGroupingSample
+{
+    /// <summary>
+    /// Interaction logic for Application.xaml
+    /// </summary>
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace CollectionDynamicFilterSample
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace ExplicitUpdate
+{
+    public partial class App : Application
+    {
+    }
+}

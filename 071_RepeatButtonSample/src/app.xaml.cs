@@ -1,0 +1,6 @@
+namespace RepeatButtonSample
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}

@@ -1,0 +1,6 @@
+using System.Windows;
+
+namespace ViewSortSample {
+    public partial class App : Application {
+    }
+}
