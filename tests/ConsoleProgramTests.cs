@@ -15,6 +15,7 @@ namespace BackEnd.Tests
         [InlineData("013_FileStreamSample", "10|20|30|40|50|60|70|80|90|100")]
         [InlineData("017_PartielleMethoden", "Der alte Name '' wird geändert.|Name erfolgreich geändert.|Der alte Name 'Fischer' wird geändert.|Name erfolgreich geändert.|Müller")]
         [InlineData("022_OperatorberladungTrueFalse", "Wert ungleich 0")]
+        [InlineData("032_SearchForElements", "Schmidt|Müller|Meier")]
         [InlineData("035_StackSample", "100|81|64|49|36|25|16|9|4|1|0")]
         [InlineData("038_EnumerationSample", "Karo|Herz|Pik|Kreuz")]
         [InlineData("040_LogischeOperatoren", "Aufruf der TestFunction|Bedingung ist erfüllt")]
@@ -27,6 +28,7 @@ namespace BackEnd.Tests
         [InlineData("066_KontravarianzSample", "22|42|76|88")]
         [InlineData("067_KovarianzSample", "18626.502843133883|1661.9025137490005|1200|1600")]
         [InlineData("074_UserDefinedFilter", "Uwe|Udo")]
+        [InlineData("076_XPathWithNamespaces", "Peter Schmidt|Anna Müller|Uwe Meier")]
         [InlineData("077_YieldSample", "Januar|Februar|März|April|Mai|Juni|Juli|August|September|Oktober|November|Dezember")]
         public void PrintsItsLines(string program, string expected)
         {

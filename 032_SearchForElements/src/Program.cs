@@ -12,7 +12,7 @@ namespace SearchForElements
             MeinDokument.XmlResolver = null;
             // Relative path climbs two folders from the working directory, so it only resolves
             // when run from the build output folder.
-            MeinDokument.Load(@"..\..\Personen.xml");
+            MeinDokument.Load(@"../../Personen.xml");
             XmlElement MeinRootElement = MeinDokument.DocumentElement;
             XmlNodeList Liste = MeinRootElement.GetElementsByTagName("Zuname");
             for (int i = 0; i < Liste.Count; i++)

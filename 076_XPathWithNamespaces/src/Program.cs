@@ -7,7 +7,7 @@ namespace XPathWithNamespaces
         static void Main(string[] args)
         {
             // The path is resolved from the working directory, two levels up.
-            var xpdoc = new System.Xml.XPath.XPathDocument(@"..\..\Personen.xml");
+            var xpdoc = new System.Xml.XPath.XPathDocument(@"../../Personen.xml");
             var nav = xpdoc.CreateNavigator();
             var nsmgr = new System.Xml.XmlNamespaceManager(new System.Xml.NameTable());
             nav.MoveToRoot();
