@@ -16,6 +16,14 @@ namespace BackEnd.Tests
             return dir.FullName;
         }
 
+        /// <summary>A new, empty data folder: the stand-in creates the database there from Northwind.sql.</summary>
+        public static string FreshDataFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "backend-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
         public static Result Run(string folder, string input = "\n", string args = "", string dataDir = null)
         {
             string outDir = Path.Combine(Root, folder, "bin", "Debug");
@@ -26,7 +34,7 @@ namespace BackEnd.Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
             };
-            if (dataDir != null) info.Environment["NORTHWIND_DATA"] = dataDir;
+            if (dataDir != null) info.Environment["SQLSTANDIN_DATA"] = dataDir;
             using var process = Process.Start(info);
             var stderr = process.StandardError.ReadToEndAsync();
             process.StandardInput.Write(input);
