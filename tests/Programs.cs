@@ -26,7 +26,23 @@ namespace BackEnd.Tests
 
         public static Result Run(string folder, string input = "\n", string args = "", string dataDir = null)
         {
-            string outDir = Path.Combine(Root, folder, "bin", "Debug");
+            var running = new Running(folder, args, dataDir);
+            running.Send(input);
+            return running.Finish();
+        }
+    }
+
+    /// <summary>A started program, whose output can be awaited before the next input is typed.</summary>
+    sealed class Running
+    {
+        readonly Process process;
+        readonly System.Text.StringBuilder output = new System.Text.StringBuilder();
+        readonly System.Threading.Tasks.Task<string> stderr;
+        readonly System.Threading.Tasks.Task reading;
+
+        public Running(string folder, string args = "", string dataDir = null)
+        {
+            string outDir = Path.Combine(Programs.Root, folder, "bin", "Debug");
             var info = new ProcessStartInfo("dotnet", "\"" + folder + ".dll\" " + args)
             {
                 WorkingDirectory = outDir,
@@ -35,13 +51,53 @@ namespace BackEnd.Tests
                 RedirectStandardError = true,
             };
             if (dataDir != null) info.Environment["SQLSTANDIN_DATA"] = dataDir;
-            using var process = Process.Start(info);
-            var stderr = process.StandardError.ReadToEndAsync();
-            process.StandardInput.Write(input);
-            process.StandardInput.Close();
-            string stdout = process.StandardOutput.ReadToEnd();
+            process = Process.Start(info);
+            stderr = process.StandardError.ReadToEndAsync();
+            reading = System.Threading.Tasks.Task.Run(() =>
+            {
+                var buffer = new char[4096];
+                int n;
+                while ((n = process.StandardOutput.Read(buffer, 0, buffer.Length)) > 0)
+                    lock (output) output.Append(buffer, 0, n);
+            });
+        }
+
+        public string Output
+        {
+            get { lock (output) return output.ToString().Replace("\r\n", "\n"); }
+        }
+
+        /// <summary>Waits, at most a minute, until the output contains the text.</summary>
+        public void WaitFor(string text)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!Output.Contains(text) && !process.HasExited && clock.Elapsed.TotalSeconds < 60)
+                System.Threading.Thread.Sleep(20);
+        }
+
+        public void Send(string input)
+        {
+            try
+            {
+                process.StandardInput.Write(input);
+                process.StandardInput.Flush();
+            }
+            catch (IOException)
+            {
+                // The program has already ended.
+            }
+        }
+
+        public Result Finish()
+        {
+            try
+            {
+                process.StandardInput.Close();
+            }
+            catch (IOException) { }
             process.WaitForExit();
-            return new Result(stdout.Replace("\r\n", "\n"), stderr.Result, process.ExitCode);
+            reading.Wait();
+            return new Result(Output, stderr.Result, process.ExitCode);
         }
     }
 
