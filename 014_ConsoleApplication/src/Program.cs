@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
 using System.Data.Entity;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 using System.Data.Common;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.EntityClient;
 
 using System.Data.SqlClient;
 
@@ -703,7 +703,7 @@ namespace ConsoleApplication {
 
                 // Besorgung der Verbindung zum Datenmodell mit Hilfe der Methode Connection
                 // des ObjectContext-Objektes ... und Umwandlung in eine EntityConnection
-                EntityConnection ec = context.Connection as System.Data.EntityClient.EntityConnection;
+                EntityConnection ec = context.Connection as System.Data.Entity.Core.EntityClient.EntityConnection;
 
                 // Besorgung der StoreConnection mit Hilfe der Methode StoreConnection...
                 DbConnection conn = ec.StoreConnection;
