@@ -14,7 +14,6 @@ namespace System.Data.SqlClient
         public new SqlParameter this[string parameterName]
         {
             get { return (SqlParameter)GetParameter(parameterName); }
-            set { SetParameter(parameterName, value); }
         }
 
         public SqlParameter Add(string parameterName, SqlDbType sqlDbType)
@@ -37,7 +36,7 @@ namespace System.Data.SqlClient
             return Add(new SqlParameter(parameterName, value));
         }
 
-        public SqlParameter Add(SqlParameter value)
+        SqlParameter Add(SqlParameter value)
         {
             items.Add(value);
             return value;
