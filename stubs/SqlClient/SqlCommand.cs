@@ -67,9 +67,10 @@ namespace System.Data.SqlClient
         public override int ExecuteNonQuery()
         {
             var variables = Start();
-            if (CommandType == CommandType.Text && CreateProcedure.IsMatch(StripComments(CommandText)))
+            string definition = StripComments(CommandText);
+            if (CommandType == CommandType.Text && CreateProcedure.IsMatch(definition))
             {
-                KeepProcedure(StripComments(CommandText));
+                KeepProcedure(definition);
                 return -1;
             }
             rowCount = -1;

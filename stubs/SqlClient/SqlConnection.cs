@@ -124,13 +124,9 @@ namespace System.Data.SqlClient
         {
             string script = FindInstallScript(name);
             string folder = Environment.GetEnvironmentVariable(DataFolderVariable);
-            if (string.IsNullOrEmpty(folder))
-            {
-                if (script == null) throw new SqlException("Die Datenbank \"" + name + "\" ist nicht vorhanden.", null);
-                folder = Path.GetDirectoryName(script);
-            }
-            string file = Path.Combine(folder, name + ".db");
-            if (File.Exists(file)) return file;
+            if (string.IsNullOrEmpty(folder) && script != null) folder = Path.GetDirectoryName(script);
+            string file = string.IsNullOrEmpty(folder) ? null : Path.Combine(folder, name + ".db");
+            if (file != null && File.Exists(file)) return file;
             if (script == null) throw new SqlException("Die Datenbank \"" + name + "\" ist nicht vorhanden.", null);
             Directory.CreateDirectory(folder);
             // Built under a name of its own, so that a second process never opens half a database.

@@ -48,9 +48,15 @@ namespace System.Data.SqlClient
             {
                 case "integer": return Convert.ToInt32(value);
                 case "money":
-                case "smallmoney": return decimal.Round(Convert.ToDecimal(value), 4) + 0.0000m;
+                case "smallmoney": return Money(value);
                 default: return value;
             }
+        }
+
+        /// <summary>A money value as SQL Server gives it: a Decimal of scale 4.</summary>
+        internal static decimal Money(object value)
+        {
+            return decimal.Round(Convert.ToDecimal(value), 4) + 0.0000m;
         }
 
         public override int GetValues(object[] values)

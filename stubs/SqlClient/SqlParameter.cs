@@ -66,7 +66,7 @@ namespace System.Data.SqlClient
                 case SqlDbType.SmallInt: return Convert.ToInt16(value);
                 case SqlDbType.BigInt: return Convert.ToInt64(value);
                 case SqlDbType.Bit: return Convert.ToBoolean(value);
-                case SqlDbType.Money: return decimal.Round(Convert.ToDecimal(value), 4) + 0.0000m;
+                case SqlDbType.Money: return SqlDataReader.Money(value);
                 case SqlDbType.Decimal: return Convert.ToDecimal(value);
                 case SqlDbType.Float: return Convert.ToDouble(value);
                 case SqlDbType.DateTime: return Convert.ToDateTime(value);
