@@ -25,7 +25,7 @@ namespace BackEnd.Tests
         [InlineData("055_DynamicObjects", "Peter, 12, Bonn, 181812345")]
         [InlineData("063_IComparableSample", "Index: 0 / Wert: 3|Index: 1 / Wert: 35|Index: 2 / Wert: 56|Index: 3 / Wert: 72")]
         [InlineData("064_IComparerSample", "Liste nach Wohnorten sortiert|Name = Graubär     Wohnort = Aachen|Name = Meier       Wohnort = Berlin|Name = Arnhold     Wohnort = Köln|Liste nach Namen sortiert|Name = Arnhold     Wohnort = Köln|Name = Graubär     Wohnort = Aachen|Name = Meier       Wohnort = Berlin")]
-        [InlineData("066_KontravarianzSample", "22|42|76|88")]
+        [InlineData("066_KontravarianzSample", "1520.53084433746|5541.769440932395|18145.839167134644|24328.49350939936")]
         [InlineData("067_KovarianzSample", "18626.502843133883|1661.9025137490005|1200|1600")]
         [InlineData("074_UserDefinedFilter", "Uwe|Udo")]
         [InlineData("076_XPathWithNamespaces", "Peter Schmidt|Anna Müller|Uwe Meier")]

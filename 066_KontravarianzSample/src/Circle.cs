@@ -6,8 +6,7 @@ namespace KontravarianzSample
 
         public override double GetArea()
         {
-            // Returns the radius unchanged, so 22 yields 22.
-            return Radius;
+            return System.Math.PI * System.Math.Pow(Radius, 2);     //A = PI * r^2
         }
     }
 }
