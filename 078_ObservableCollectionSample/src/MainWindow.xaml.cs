@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -69,10 +70,19 @@ namespace ObservableCollectionSample
         {
             Person person = new Person {Name = txtName.Text, Adresse = txtAddress.Text};
             
-            // An empty box leaves Alter null; any other non-numeric text throws from To.
+            // An empty box leaves Alter null; text that is no whole number is refused, and the
+            // entry stays open for correction.
             if (txtAge.Text!="")
             {
-                person.Alter = (int?)txtAge.Text.To<int>();
+                try
+                {
+                    person.Alter = (int?)txtAge.Text.To<int>();
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("Bitte geben Sie als Alter eine ganze Zahl ein.");
+                    return;
+                }
             }
 
             // The new person goes to the end of the list, and the current selection is not
