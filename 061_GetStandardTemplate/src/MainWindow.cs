@@ -27,6 +27,7 @@ namespace GetStandardTemplate
             // Any failure lands in the catch: an unknown name gives a null type, a type without a
             // parameterless constructor gives a null constructor, and a non-Control type fails the
             // cast.
+            Control control = null;
             try
             {
                 // Bestimme die aktuelle PresentationFramework.dll Assemblyversion auf die wir zugreifen müssen
@@ -36,7 +37,7 @@ namespace GetStandardTemplate
                 Type typeControl = assemblyPresentationCore.GetType("System.Windows.Controls." + txtControl.Text.Trim());
 
                 // Erzeuge die gewünschte Control-Instanz
-                Control control = (Control)typeControl.GetConstructor(
+                control = (Control)typeControl.GetConstructor(
                         System.Type.EmptyTypes).Invoke(null);
 
                 // füge die control mal temporär hinzu,
@@ -63,14 +64,17 @@ namespace GetStandardTemplate
 
                 // Zeige das Template im TextBlock
                 txtOutput.Text = stringBuilder.ToString();
-
-                // entferne die Control wieder aus dem Fenster
-                stackPanel.Children.Remove(control);
             }
             catch(Exception ex)
             {
                 // The error text replaces any earlier template shown in the output.
                 txtOutput.Text = "FEHLER: " + ex.Message;
+            }
+            finally
+            {
+                // entferne die Control wieder aus dem Fenster, auch wenn das Speichern scheitert
+                if (control != null)
+                    stackPanel.Children.Remove(control);
             }
         }
     }
