@@ -21,8 +21,8 @@ namespace TextdateiMitFileStream
 				Fs = File.Open(FilePath, FileMode.Open);
 				byte[] myByteArray = new byte[Fs.Length];
 				Fs.Read(myByteArray, 0, (int)Fs.Length);
-				for (int i = 0; i < Fs.Length; i++)
-					Console.Write(Convert.ToChar(myByteArray[i]));
+				Fs.Close();
+				Console.Write(System.Text.Encoding.UTF8.GetString(myByteArray));
 				Console.ReadLine();
 			}
 		}
