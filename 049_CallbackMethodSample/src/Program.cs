@@ -47,8 +47,9 @@ namespace CallbackMethodSample {
             while (reader.Read())
                 Console.WriteLine(reader["ProductName"]);
 
-            // Closing reader
+            // Closing reader and connection
             reader.Close();
+            cmd.Connection.Close();
         }
     }
 }

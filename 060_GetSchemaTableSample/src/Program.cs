@@ -31,6 +31,8 @@ namespace GetSchemaTableSample
                     System.Console.Write("{0,-15}", schemaTable.Rows[i][j]);
                 System.Console.WriteLine();
             }
+            reader.Close();
+            conn.Close();
 
             System.Console.ReadLine();
         }

@@ -31,6 +31,8 @@ namespace PollingSample
             {
                 Console.WriteLine(reader["ProductName"]);
             }
+            reader.Close();
+            conn.Close();
             Console.ReadLine();
         }
 
