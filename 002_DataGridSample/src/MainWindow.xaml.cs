@@ -41,12 +41,12 @@ namespace DataGridSample
             da.Fill(ds, "Shippers");
 
 
-            // gridProducts, customerColumn and shippersColumn exist only after
+            // gridOrders, customerColumn and shippersColumn exist only after
             // InitializeComponent, so every assignment to them must stay below this call.
             InitializeComponent();
 
             // 设置DataGrid数据源
-            gridProducts.DataContext = ds.Tables["Orders"];
+            gridOrders.DataContext = ds.Tables["Orders"];
             // 设置第二列的ComboBox的数据源
             customerColumn.ItemsSource = ds.Tables["Customers"].DefaultView;
             // 设置第三列的ComboBox的数据源

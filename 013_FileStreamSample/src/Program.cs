@@ -9,17 +9,17 @@ namespace FileStreamSample
             byte[] data = new[] { (byte)10, (byte)20, (byte)30, (byte)40, (byte)50, (byte)60, ((byte)70), (byte)80, (byte)90, (byte)100 };
             string path = @"D:\Testfile.txt";
             // FileMode.Create truncates an existing file.
-            FileStream fileSteam = new FileStream(path, FileMode.Create);
-            fileSteam.Write(data, 0, data.Length);
+            FileStream fileStream = new FileStream(path, FileMode.Create);
+            fileStream.Write(data, 0, data.Length);
             byte[] result = new byte[10];
             // The write leaves the position at the end, so without rewinding the read would return
             // zero bytes and the results would stay all zero.
-            fileSteam.Seek(0, SeekOrigin.Begin);
-            fileSteam.Read(result, 0, 10);
+            fileStream.Seek(0, SeekOrigin.Begin);
+            fileStream.Read(result, 0, 10);
             for (int i = 0; i < data.Length; i++)
                 Console.WriteLine(result[i]);
             Console.ReadLine();
-            fileSteam.Close();
+            fileStream.Close();
         }
     }
 }

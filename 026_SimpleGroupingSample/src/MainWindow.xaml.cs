@@ -22,12 +22,12 @@ namespace SimpleGroupingSample
             DataSet dataSetProducts = new DataSet();
             // Fill opens the closed connection itself and closes it again afterwards, so no
             // explicit Open is needed.
-            SqlDataAdapter adapterOrders =
+            SqlDataAdapter adapterProducts =
                 new SqlDataAdapter("SELECT * FROM Products", northwindConnection);
 
             // Fill the Products data set with the values
             // from the Northwind database
-            adapterOrders.Fill(dataSetProducts);
+            adapterProducts.Fill(dataSetProducts);
 
             // The groupView resource exists only after the layout is loaded, so this must run
             // before FindResource, which otherwise throws.

@@ -31,14 +31,14 @@ namespace ParametrisierteAbfrage
             MyConnection.Open();
 
             //DataReader erstellen und Abfrage ausführen
-            SqlDataReader Customers = cmd.ExecuteReader();
+            SqlDataReader Products = cmd.ExecuteReader();
 
             //Datensätze lesen und ausgeben
-            while (Customers.Read())
-                Console.WriteLine("{0,-5}{1,-35}{2}", Customers["ProductID"], Customers["ProductName"], Customers["UnitPrice"]);
+            while (Products.Read())
+                Console.WriteLine("{0,-5}{1,-35}{2}", Products["ProductID"], Products["ProductName"], Products["UnitPrice"]);
 
             // Comandereader und Conn schließen
-            Customers.Close();
+            Products.Close();
             // Closing the reader before the connection releases the connection for reuse.
             MyConnection.Close();
 

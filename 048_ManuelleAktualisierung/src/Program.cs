@@ -24,7 +24,7 @@ namespace ManuelleAktualisierung
 			selectCmd.Connection = con;
 			DataSet ds = new DataSet();
 			SqlDataAdapter da = new SqlDataAdapter(selectCmd);
-			SqlCommandBuilder cmdBulid = new SqlCommandBuilder(da);
+			SqlCommandBuilder cmdBuild = new SqlCommandBuilder(da);
 			// Dem SqlDataAdapater updateCommand zuweisen ( nötig bei Primärschlüssel gleich AutoIncrement ) 
 			da.UpdateCommand = CreateUpdateCommand(con);
 			da.FillSchema(ds, SchemaType.Source);

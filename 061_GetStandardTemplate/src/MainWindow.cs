@@ -31,10 +31,10 @@ namespace GetStandardTemplate
             try
             {
                 // Bestimme die aktuelle PresentationFramework.dll Assemblyversion auf die wir zugreifen müssen
-                Assembly assemblyPresentationCore = Assembly.GetAssembly(stackPanel.GetType());
+                Assembly assemblyPresentationFramework = Assembly.GetAssembly(stackPanel.GetType());
 
                 // Ermittle den entsprechenden Control-Typ.
-                Type typeControl = assemblyPresentationCore.GetType("System.Windows.Controls." + txtControl.Text.Trim());
+                Type typeControl = assemblyPresentationFramework.GetType("System.Windows.Controls." + txtControl.Text.Trim());
 
                 // Erzeuge die gewünschte Control-Instanz
                 control = (Control)typeControl.GetConstructor(
