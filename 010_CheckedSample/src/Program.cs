@@ -6,7 +6,7 @@ namespace CheckedSample
     {
         static void Main(string[] args)
         {
-            Console.Write($"Geben Sie eine Zahl im Bereich von ");
+            Console.Write("Geben Sie eine Zahl im Bereich von ");
             Console.Write($"0...{short.MaxValue} ein: ");
             // Non-numeric input throws FormatException; values beyond the short range throw
             // OverflowException.

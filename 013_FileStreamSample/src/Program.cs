@@ -6,7 +6,7 @@ namespace FileStreamSample
     {
         private static void Main(string[] args)
         {
-            byte[] data = new[] { (byte)10, (byte)20, (byte)30, (byte)40, (byte)50, (byte)60, ((byte)70), (byte)80, (byte)90, (byte)100 };
+            byte[] data = new byte[] { 10, 20, 30, 40, 50, 60, 70, 80, 90, 100 };
             string path = @"D:\Testfile.txt";
             // FileMode.Create truncates an existing file.
             FileStream fileStream = new FileStream(path, FileMode.Create);

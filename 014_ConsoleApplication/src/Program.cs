@@ -703,7 +703,7 @@ namespace ConsoleApplication {
 
                 // Besorgung der Verbindung zum Datenmodell mit Hilfe der Methode Connection
                 // des ObjectContext-Objektes ... und Umwandlung in eine EntityConnection
-                EntityConnection ec = context.Connection as System.Data.Entity.Core.EntityClient.EntityConnection;
+                EntityConnection ec = context.Connection as EntityConnection;
 
                 // Besorgung der StoreConnection mit Hilfe der Methode StoreConnection...
                 DbConnection conn = ec.StoreConnection;

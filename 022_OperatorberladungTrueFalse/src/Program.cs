@@ -29,10 +29,10 @@ namespace Operatorüberladung_True_False
         }
 
         // Operator-Überladung für den true-operator
-        public static bool operator true(Demo @object)
+        public static bool operator true(Demo obj)
         {
             // A null Demo throws NullReferenceException here, since Value is read without a check.
-            if ((@object.Value == 0)) return false;
+            if (obj.Value == 0) return false;
             else return true;
         } // end of operator true
 
@@ -42,14 +42,14 @@ namespace Operatorüberladung_True_False
         {
             // Must return the exact opposite of operator true; C# requires true and false to be
             // declared together.
-            return ((obj.Value == 0)?true:false);
+            return obj.Value == 0;
         } // end of operator false
 
         // Überladung für den ! Operator
         public static bool operator !(Demo obj)
         {
             // Used for !demo; gives the same result as operator false.
-            return ((obj.Value == 0) ? true : false);
+            return obj.Value == 0;
         } // end of operator !
     }// end of class
 } // end of namespace

@@ -28,7 +28,7 @@ namespace CollectionDynamicFilterSample
         /// </summary>
         public bool FilterPersons(object item)
         {
-            Person p = ((Person)(item));
+            Person p = (Person)item;
             return (p.Ort == this.Ort);
         }
     }

@@ -34,7 +34,7 @@ namespace CollectionDynamicFilterSample
             FilterPersonByCity Filter_Person_By_City = new FilterPersonByCity(this.txtCity.Text);
             // Only an exactly empty entry shows everyone; a lone space still filters and matches
             // no city.
-            if ((this.txtCity.Text == ""))
+            if (this.txtCity.Text == "")
             {
                 view.Filter = null;
             }

@@ -24,7 +24,7 @@ namespace CollectionFilterSample
 
             // A plain List<T> yields a ListCollectionView as its default view, so the cast holds;
             // other sources could make this null.
-            ListCollectionView lc = CollectionViewSource.GetDefaultView(lstPersons.ItemsSource) as ListCollectionView; ;
+            ListCollectionView lc = CollectionViewSource.GetDefaultView(lstPersons.ItemsSource) as ListCollectionView;
 
             // The default view is shared with every binding to this list, so the filter applies to
             // them all, not only to this ListBox.

@@ -38,7 +38,7 @@ namespace GetStandardTemplate
 
                 // Erzeuge die gewünschte Control-Instanz
                 control = (Control)typeControl.GetConstructor(
-                        System.Type.EmptyTypes).Invoke(null);
+                        Type.EmptyTypes).Invoke(null);
 
                 // füge die control mal temporär hinzu,
                 // dies ist notwendig da erst wenn die Control

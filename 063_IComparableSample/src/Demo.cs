@@ -18,11 +18,11 @@ namespace IComparableSample
             if(dobj != null)
             {
                 // Result follows int ordering, giving ascending order: 3, 35, 56, 72.
-                return Value.CompareTo(((Demo)obj).Value);
+                return Value.CompareTo(dobj.Value);
             }
             else
             {
-                throw new System.ArgumentException("Object ist nicht vom Typ Demo");
+                throw new ArgumentException("Object ist nicht vom Typ Demo");
             }
         }
     }

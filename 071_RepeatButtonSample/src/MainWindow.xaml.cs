@@ -3,14 +3,14 @@ using System.Windows;
 using System.Windows.Controls;
 namespace RepeatButtonSample
 {
-    public partial class MainWindow:System.Windows.Window
+    public partial class MainWindow : Window
     {
         public MainWindow()
         {
             InitializeComponent();
         }
 
-        void btnUp_Click(object sender, System.Windows.RoutedEventArgs e)
+        void btnUp_Click(object sender, RoutedEventArgs e)
         {
             // The label itself holds the count: its text is parsed back each click, starting from
             // the "0" set in XAML. RepeatButton raises Click repeatedly while held.

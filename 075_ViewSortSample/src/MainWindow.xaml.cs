@@ -27,7 +27,7 @@ namespace ViewSortSample {
             // ListBox wird durch DataTable.DefaultView gebunden
             this.DataContext = ds.Tables[0];
             // Standardanzeige ist sortiert
-            view = (System.Windows.Data.BindingListCollectionView)(CollectionViewSource.GetDefaultView(this.DataContext));
+            view = (BindingListCollectionView)CollectionViewSource.GetDefaultView(this.DataContext);
 
             // Einmal so
             view.SortDescriptions.Add(new SortDescription("ProductName", ListSortDirection.Ascending));
@@ -53,7 +53,7 @@ namespace ViewSortSample {
         }
 
         // Aktuelle Position der View wird auf ausgewählten Datensatz verschoben (ListBox.SelectionChanged)
-        private void lstProducts_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e) {
+        private void lstProducts_SelectionChanged(object sender, SelectionChangedEventArgs e) {
             // Keeps the view's current item in step with the ListBox selection, so CurrentChanged
             // fires on every click in the list.
             this.view.MoveCurrentTo(this.lstProducts.SelectedItem);

@@ -76,7 +76,7 @@ namespace ObservableCollectionSample
             {
                 try
                 {
-                    person.Alter = (int?)txtAge.Text.To<int>();
+                    person.Alter = txtAge.Text.To<int>();
                 }
                 catch (Exception)
                 {
