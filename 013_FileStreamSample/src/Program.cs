@@ -11,11 +11,11 @@ namespace FileStreamSample
             // FileMode.Create truncates an existing file.
             FileStream fileStream = new FileStream(path, FileMode.Create);
             fileStream.Write(data, 0, data.Length);
-            byte[] result = new byte[10];
+            byte[] result = new byte[data.Length];
             // The write leaves the position at the end, so without rewinding the read would return
             // zero bytes and the results would stay all zero.
             fileStream.Seek(0, SeekOrigin.Begin);
-            fileStream.Read(result, 0, 10);
+            fileStream.Read(result, 0, result.Length);
             for (int i = 0; i < data.Length; i++)
                 Console.WriteLine(result[i]);
             Console.ReadLine();

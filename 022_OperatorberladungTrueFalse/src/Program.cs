@@ -6,10 +6,8 @@ namespace Operatorüberladung_True_False
         {
             static void Main(string[] args)
             {
-                Demo demo;
-                Demo c = new Demo();
-                c.Value = 12;
-                demo = c;
+                Demo demo = new Demo();
+                demo.Value = 12;
                 // if (demo) compiles only because Demo defines operator true; C# calls it here, so
                 // Value 12 gives true and the first message is printed.
                 if (demo)

@@ -7,7 +7,7 @@ namespace StateChangeEvent
     {
         static void Main(string[] args)
         {
-            //Verschiedene Verbindungszust승de
+            //Verschiedene Verbindungszustände
 
             var cn = new SqlConnection();
             cn.ConnectionString = @"Data Source=.\sqlexpress;Initial Catalog=Northwind;Integrated Security=true";

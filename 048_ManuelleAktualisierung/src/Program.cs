@@ -73,7 +73,6 @@ namespace ManuelleAktualisierung
 			{
 				SqlCommand cmd = new SqlCommand();
 				string selectString = "SELECT ProductID, ProductName, UnitPrice, UnitsInStock FROM Products WHERE ProductID = @ProductID";
-				cmd = new SqlCommand();
 				cmd.Connection = con;
 				cmd.CommandText = selectString;
 				cmd.Parameters.AddWithValue("@ProductID", e.Row["ProductID"]);
